@@ -1,0 +1,27 @@
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+using Boo.Lang;
+using UnityEngine.UI;
+using UnityEngine.Video;
+using UnityEngine.Networking;
+using UnityEngine.EventSystems;
+
+[Serializable]
+public class gizmos : MonoBehaviour
+{
+	/// <summary>
+	/// Marks this point in the editor with a small yellow sphere; makecoinstogizmos places coins at
+	/// such points.
+	/// </summary>
+	public virtual void OnDrawGizmos()
+	{
+		Gizmos.color = Color.yellow;
+		Gizmos.DrawSphere( ((Component) this).transform.position, (float) 0.01 );
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}

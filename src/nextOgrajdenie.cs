@@ -1,0 +1,69 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using UnityEngine;
+using UnityScript.Lang;
+using Boo.Lang;
+using Boo.Lang.Runtime;
+using UnityEngine.UI;
+using UnityEngine.Video;
+using UnityEngine.Networking;
+using UnityEngine.EventSystems;
+
+[Serializable]
+public class nextOgrajdenie : MonoBehaviour
+{
+	public GameObject[] zone;
+	
+	/// <summary>
+	/// Any collider first hides every zone. Only Player then shows one at random.
+	/// </summary>
+	public virtual void OnTriggerEnter( Collider other )
+	{
+		{
+			IEnumerator iterator = zone.GetEnumerator();
+			try {
+				while ( iterator.MoveNext() ) {
+					object current = (object) iterator.Current;
+					{
+						object i = current;
+						
+						{
+							{
+								if ( ! ( i is GameObject ) ) {
+									i = RuntimeServices.Coerce( i, typeof(GameObject) );
+								}
+							}
+							
+							GameObject item = (GameObject) i;
+							item.SetActive( false );
+						}
+					}
+				}
+			}
+			finally {
+				IDisposable disposable = iterator as IDisposable;
+				if ( disposable != null ) {
+					disposable.Dispose();
+				}
+			}
+		}
+		
+		if ( other.gameObject.tag == (String) "Player" )
+		{
+			// Range gives 0 to Length-1, so the index is 1 to Length. Zone 0 is never picked, and
+			// Length shows nothing, which gives a 1-in-Length chance of no zone.
+			int zoneIndex = UnityEngine.Random.Range( 0, zone.Length ) + 1;
+			if ( zoneIndex < zone.Length )
+			{
+				GameObject gameObject = (GameObject) zone[(int) zoneIndex];
+				gameObject.SetActive( true );
+			}
+		}
+	}
+	
+	public virtual void Main()
+	{
+	}
+	
+}
