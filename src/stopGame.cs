@@ -24,7 +24,7 @@ public class stopGame : MonoBehaviour
 	{
 		if ( other.gameObject.tag == (String) "deadline" )
 		{
-			((Component) ((Component) startbutton).gameObject).gameObject.SetActive( true );
+			startbutton.SetActive( true );
 			runboard runboard = (runboard) board.GetComponent<runboard>();
 			runboard.stoping = (bool) false;
 			controll controll = (controll) controlls.GetComponent<controll>();
