@@ -43,11 +43,10 @@ public class controll : MonoBehaviour
 			Vector3 position = Target.transform.position;
 			Vector3 eulerAngles = steeringwheel.transform.eulerAngles;
 			Vector3 eulerAngles2 = Target.transform.eulerAngles;
-			// Steering always reads touch 0, whichever touch the loop is on.
-			if ( Input.GetTouch( (int) 0 ).phase == (TouchPhase) TouchPhase.Moved )
+			if ( Input.GetTouch( (int) touchIndex ).phase == (TouchPhase) TouchPhase.Moved )
 			{
 				trig += 1;
-				Vector2 deltaPosition = Input.GetTouch( (int) 0 ).deltaPosition;
+				Vector2 deltaPosition = Input.GetTouch( (int) touchIndex ).deltaPosition;
 				// A 500 px swipe moves the target one unit sideways; the wheel turns by the raw
 				// pixels and the target yaws ten times that.
 				Vector3 vector3 = new Vector3( (float) deltaPosition.x, 0, (float) deltaPosition.y ) / 500;

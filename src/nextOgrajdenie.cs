@@ -51,9 +51,8 @@ public class nextOgrajdenie : MonoBehaviour
 		
 		if ( other.gameObject.tag == (String) "Player" )
 		{
-			// Range gives 0 to Length-1, so the index is 1 to Length. Zone 0 is never picked, and
-			// Length shows nothing, which gives a 1-in-Length chance of no zone.
-			int zoneIndex = UnityEngine.Random.Range( 0, zone.Length ) + 1;
+			// Range gives 0 to Length-1, so any zone can be picked.
+			int zoneIndex = UnityEngine.Random.Range( 0, zone.Length );
 			if ( zoneIndex < zone.Length )
 			{
 				GameObject gameObject = (GameObject) zone[(int) zoneIndex];
