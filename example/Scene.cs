@@ -152,11 +152,14 @@ public class Scene
 		}
 	}
 
+	// The indexes of the zones that show.
+	public int[] Shown() => Enumerable.Range( 0, zones.Length ).Where( i => zones[i].activeSelf ).ToArray();
+
 	public string State()
 	{
 		runboard runboard = board.GetComponent<runboard>();
 		return $"board yaw {board.transform.eulerAngles.y:0.##} speed {runboard.speed} runs {runboard.stoping}; target x {target.transform.position.x:0.###} yaw {target.transform.eulerAngles.y:0.##}; wheel z {wheel.transform.eulerAngles.z:0.##}; player x {player.transform.position.x:0.###}\n"
-			+ $"{Find<Text>( "TextLap" ).text}; {Find<Text>( "TextLabel" ).text}; zones shown [{string.Join( " ", Enumerable.Range( 0, zones.Length ).Where( i => zones[i].activeSelf ) )}]; start button {button.activeSelf}; "
+			+ $"{Find<Text>( "TextLap" ).text}; {Find<Text>( "TextLabel" ).text}; zones shown [{string.Join( " ", Shown() )}]; start button {button.activeSelf}; "
 			+ $"look camera on {lookCamera.GetComponent<Camera>().enabled} facing {lookCamera.transform.eulerAngles}; follow camera at {followCamera.transform.position}; coin rotation {coins.transform.Cast<Transform>().First().eulerAngles}";
 	}
 }

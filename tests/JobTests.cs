@@ -25,8 +25,6 @@ public class JobTests
 
 	static string Label( string name ) => GameObject.Find( name ).GetComponent<Text>().text;
 
-	int[] Shown() => Enumerable.Range( 0, scene.zones.Length ).Where( i => scene.zones[i].activeSelf ).ToArray();
-
 	[Fact]
 	public void NewGameResetsTheScene()
 	{
@@ -40,7 +38,7 @@ public class JobTests
 		Assert.Equal( "(0, 0, 1)", scene.target.transform.position.ToString() );
 		Assert.Equal( "(0, 0, 0)", scene.board.transform.eulerAngles.ToString() );
 		Assert.Equal( "(0, 0, 0)", scene.wheel.transform.eulerAngles.ToString() );
-		Assert.Empty( Shown() );
+		Assert.Empty( scene.Shown() );
 		Assert.False( scene.controls.GetComponent<controll>().stoping );
 		Assert.Equal( "LAPS : 0", Label( "TextLap" ) );
 		Assert.Equal( "SCORE : 0/3", Label( "TextLabel" ) );
@@ -125,7 +123,7 @@ public class JobTests
 		Assert.Equal( 40, scene.board.GetComponent<runboard>().speed );
 		Assert.True( scene.board.GetComponent<runboard>().stoping );
 		Assert.False( scene.button.activeSelf );
-		Assert.Empty( Shown() );
+		Assert.Empty( scene.Shown() );
 	}
 
 	[Fact]
@@ -157,7 +155,7 @@ public class JobTests
 	public void GateShowsOneZone()
 	{
 		Play( "gate" );
-		Assert.Single( Shown() );
+		Assert.Single( scene.Shown() );
 	}
 
 	[Fact]
@@ -166,7 +164,7 @@ public class JobTests
 		bool[] seen = new bool[scene.zones.Length];
 		for ( int i = 0; i < 200; i++ ) {
 			Play( "gate" );
-			seen[Assert.Single( Shown() )] = true;
+			seen[Assert.Single( scene.Shown() )] = true;
 		}
 		Assert.All( seen, Assert.True );
 	}
