@@ -24,11 +24,11 @@ public class followcamera : MonoBehaviour
 	{
 		if ( target )
 		{
-			Vector3 vector3 = ((Component) this).GetComponent<Camera>().WorldToViewportPoint( target.position );
-			Vector3 vector33 = target.position - ((Component) this).GetComponent<Camera>().ViewportToWorldPoint( new Vector3( (float) 0.5, (float) 0.5, (float) vector3.z ) );
-			Vector3 vector34 = ((Component) this).transform.position + vector33;
-			vector34.y = (float) ((Component) this).transform.position.y;
-			((Component) this).transform.position = Vector3.SmoothDamp( ((Component) this).transform.position, vector34, ref velocity, dampTime );
+			Vector3 viewportPoint = GetComponent<Camera>().WorldToViewportPoint( target.position );
+			Vector3 offset = target.position - GetComponent<Camera>().ViewportToWorldPoint( new Vector3( 0.5f, 0.5f, viewportPoint.z ) );
+			Vector3 destination = transform.position + offset;
+			destination.y = transform.position.y;
+			transform.position = Vector3.SmoothDamp( transform.position, destination, ref velocity, dampTime );
 		}
 	}
 	

@@ -38,15 +38,14 @@ public class makecoinstogizmos : MonoBehaviour
 						Transform item = (Transform) i;
 						// Position comes from the marker, but rotation comes from this object, not
 						// from the marker.
-						GameObject gameObject = (GameObject) UnityEngine.Object.Instantiate( coin, ((Component) item).transform.position, ((Component) this).transform.rotation ) as GameObject;
+						GameObject newCoin = Instantiate( coin, item.position, transform.rotation );
 						UnityRuntimeServices.Update( iterator, item );
-						int angle = (int) 90;
-						Quaternion rotation = gameObject.transform.rotation;
+						Quaternion rotation = newCoin.transform.rotation;
 						Vector3 eulerAngles = rotation.eulerAngles;
-						eulerAngles.z = (float) angle;
+						eulerAngles.z = 90;
 						rotation.eulerAngles = eulerAngles;
-						gameObject.transform.rotation = rotation;
-						gameObject.transform.parent = ((Component) this).transform;
+						newCoin.transform.rotation = rotation;
+						newCoin.transform.parent = transform;
 					}
 				}
 			}

@@ -30,30 +30,28 @@ public class movetopoint : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		runboard runboard = (runboard) board.GetComponent<runboard>();
-		((Component) this).transform.LookAt( objectpoint.transform );
+		runboard runboard = board.GetComponent<runboard>();
+		transform.LookAt( objectpoint.transform );
 		if ( runboard.stoping )
 		{
-			Vector3 position = ((Component) this).transform.position;
+			Vector3 position = transform.position;
 			// This offset is zero except in x, so y and z never follow.
-			Vector3 vector3 = objectpoint.transform.position - new Vector3( (float) position.x, (float) objectpoint.transform.position.y, (float) objectpoint.transform.position.z );
-			Vector3 vector33 = ((Component) this).transform.position + vector3;
-			((Component) this).transform.position = Vector3.SmoothDamp( ((Component) this).transform.position, vector33, ref velocity, dampTime );
+			Vector3 offset = objectpoint.transform.position - new Vector3( position.x, objectpoint.transform.position.y, objectpoint.transform.position.z );
+			Vector3 destination = transform.position + offset;
+			transform.position = Vector3.SmoothDamp( transform.position, destination, ref velocity, dampTime );
 		}
 		// Hard clamp; with distant 0.04 and objectpoint at x 1.0, x is held inside 0.96 to 1.04.
-		if ( ! ( ((Component) this).transform.position.x - objectpoint.transform.position.x <= distant ) )
+		if ( ! ( transform.position.x - objectpoint.transform.position.x <= distant ) )
 		{
-			float clampedX = (float) objectpoint.transform.position.x + distant;
-			Vector3 position1 = ((Component) this).transform.position;
-			position1.x = clampedX;
-			((Component) this).transform.position = position1;
+			Vector3 position = transform.position;
+			position.x = objectpoint.transform.position.x + distant;
+			transform.position = position;
 		}
-		else if ( ! ( ((Component) this).transform.position.x - objectpoint.transform.position.x >= -distant ) )
+		else if ( ! ( transform.position.x - objectpoint.transform.position.x >= -distant ) )
 		{
-			float clampedX = (float) objectpoint.transform.position.x - distant;
-			Vector3 position1 = ((Component) this).transform.position;
-			position1.x = clampedX;
-			((Component) this).transform.position = position1;
+			Vector3 position = transform.position;
+			position.x = objectpoint.transform.position.x - distant;
+			transform.position = position;
 		}
 	}
 	

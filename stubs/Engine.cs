@@ -47,9 +47,9 @@ namespace UnityEngine
 
 		public static implicit operator bool( Object obj ) => obj != null;
 
-		public static Object Instantiate( Object original, Vector3 position, Quaternion rotation )
+		public static T Instantiate<T>( T original, Vector3 position, Quaternion rotation ) where T : Object
 		{
-			GameObject from = (GameObject) original;
+			GameObject from = original as GameObject;
 			GameObject copy = new GameObject( from.name + "(Clone)" ) { tag = from.tag };
 			foreach ( Component component in from.components.Where( c => !( c is Transform ) ) ) {
 				Component clone = (Component) component.MemberwiseClone();
@@ -58,7 +58,7 @@ namespace UnityEngine
 			}
 			copy.transform.position = position;
 			copy.transform.rotation = rotation;
-			return copy;
+			return copy as T;
 		}
 
 		// Takes the object out of the scene and its parent at once, with its children.
