@@ -20,9 +20,7 @@ public class CounterLaps : MonoBehaviour
 	{
 		if ( other.gameObject.tag == (String) "Player" )
 		{
-			GameObject gameObject = GameObject.Find( (String) "TextLap" );
-			LapsText lapsText = (LapsText) gameObject.GetComponent( typeof(LapsText) );
-			lapsText.addcredit( (int) 1 );
+			GameObject.Find( "TextLap" ).GetComponent<LapsText>().addcredit( 1 );
 			// The speed lasts until newgame sets it back to 40, so it climbs with every lap.
 			runboard runboard = (runboard) board.GetComponent( typeof(runboard) );
 			runboard.speed = runboard.speed + 1;

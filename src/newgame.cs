@@ -67,20 +67,18 @@ public class newgame : MonoBehaviour
 		
 		PointTarget.transform.position = (Vector3) consPointTarget.transform.position;
 		PointPlayer.transform.position = (Vector3) consPointPlayer.transform.position;
-		PointPlayer.transform.eulerAngles = new Vector3( (float) 0, (float) 0, (float) 0 );
-		board.transform.eulerAngles = new Vector3( (float) 0, (float) 0, (float) 0 );
-		wheel.transform.eulerAngles = new Vector3( (float) 0, (float) 0, (float) 0 );
+		PointPlayer.transform.eulerAngles = Vector3.zero;
+		board.transform.eulerAngles = Vector3.zero;
+		wheel.transform.eulerAngles = Vector3.zero;
 		controll controll = (controll) controlls.GetComponent<controll>();
 		controll.stoping = (bool) false;
 		// Both labels are found by name, so renaming TextLap or TextLabel breaks the reset.
-		GameObject gameObject = GameObject.Find( (String) "TextLap" );
-		LapsText lapsText = (LapsText) gameObject.GetComponent( typeof(LapsText) );
+		LapsText lapsText = GameObject.Find( "TextLap" ).GetComponent<LapsText>();
 		lapsText.laps = (int) 0;
 		// Calling Start by hand redraws the label with the values just set; CreditsScore also
 		// reloads the saved best.
 		lapsText.Start();
-		GameObject gameObject1 = GameObject.Find( (String) "TextLabel" );
-		CreditsScore creditsScore = (CreditsScore) gameObject1.GetComponent( typeof(CreditsScore) );
+		CreditsScore creditsScore = GameObject.Find( "TextLabel" ).GetComponent<CreditsScore>();
 		creditsScore.credit = (int) 0;
 		creditsScore.Start();
 		runboard runboard = (runboard) board.GetComponent( typeof(runboard) );

@@ -24,20 +24,16 @@ public class nextOgrajdenie : MonoBehaviour
 			IEnumerator iterator = zone.GetEnumerator();
 			try {
 				while ( iterator.MoveNext() ) {
-					object current = (object) iterator.Current;
+					object i = iterator.Current;
 					{
-						object i = current;
-						
 						{
-							{
-								if ( ! ( i is GameObject ) ) {
-									i = RuntimeServices.Coerce( i, typeof(GameObject) );
-								}
+							if ( ! ( i is GameObject ) ) {
+								i = RuntimeServices.Coerce( i, typeof(GameObject) );
 							}
-							
-							GameObject item = (GameObject) i;
-							item.SetActive( false );
 						}
+						
+						GameObject item = (GameObject) i;
+						item.SetActive( false );
 					}
 				}
 			}
@@ -55,8 +51,7 @@ public class nextOgrajdenie : MonoBehaviour
 			int zoneIndex = UnityEngine.Random.Range( 0, zone.Length );
 			if ( zoneIndex < zone.Length )
 			{
-				GameObject gameObject = (GameObject) zone[(int) zoneIndex];
-				gameObject.SetActive( true );
+				zone[zoneIndex].SetActive( true );
 			}
 		}
 	}
