@@ -16,7 +16,7 @@ public class coinsTimer : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Component) ((Component) this).gameObject.transform).gameObject.transform.Rotate( Vector3.left * Time.deltaTime * (float) 100 );
+		transform.Rotate( Vector3.left * Time.deltaTime * 100 );
 	}
 	
 	public virtual void Main()

@@ -17,7 +17,7 @@ public class gizmos : MonoBehaviour
 	public virtual void OnDrawGizmos()
 	{
 		Gizmos.color = Color.yellow;
-		Gizmos.DrawSphere( ((Component) this).transform.position, (float) 0.01 );
+		Gizmos.DrawSphere( transform.position, 0.01f );
 	}
 	
 	public virtual void Main()

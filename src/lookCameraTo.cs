@@ -17,7 +17,7 @@ public class lookCameraTo : MonoBehaviour
 	/// </summary>
 	public virtual void Update()
 	{
-		((Component) this).transform.LookAt( target );
+		transform.LookAt( target );
 	}
 	
 	public virtual void Main()

@@ -15,7 +15,7 @@ public class offcamera : MonoBehaviour
 	/// </summary>
 	public virtual void OffCamera()
 	{
-		((Behaviour) ((Component) ((Component) this).transform).GetComponent<Camera>()).enabled = (bool) ! ((Behaviour) ((Component) ((Component) this).transform).GetComponent<Camera>()).enabled;
+		GetComponent<Camera>().enabled = ! GetComponent<Camera>().enabled;
 	}
 	
 	public virtual void Main()
